@@ -13,6 +13,7 @@ namespace qr_dönüştürücü
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button3;
         private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button button5;
         private System.Windows.Forms.TextBox çözm;
         private System.Windows.Forms.PictureBox qrkodu;
         /// <summary>
@@ -145,6 +146,7 @@ namespace qr_dönüştürücü
             this.button2 = new System.Windows.Forms.Button();
             this.button3 = new System.Windows.Forms.Button();
             this.button4 = new System.Windows.Forms.Button();
+            this.button5 = new System.Windows.Forms.Button();
             this.çözm = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.qrkodu)).BeginInit();
             this.SuspendLayout();
@@ -223,11 +225,22 @@ namespace qr_dönüştürücü
             this.çözm.Size = new System.Drawing.Size(330, 128);
             this.çözm.TabIndex = 7;
             // 
+            // button5
+            // 
+            this.button5.Location = new System.Drawing.Point(12, 566);
+            this.button5.Name = "button5";
+            this.button5.Size = new System.Drawing.Size(330, 23);
+            this.button5.TabIndex = 8;
+            this.button5.Text = "Hesap ID";
+            this.button5.UseVisualStyleBackColor = true;
+            this.button5.Click += new System.EventHandler(this.button5_Click_1);
+            // 
             // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(356, 572);
+            this.ClientSize = new System.Drawing.Size(356, 601);
+            this.Controls.Add(this.button5);
             this.Controls.Add(this.çözm);
             this.Controls.Add(this.button4);
             this.Controls.Add(this.button3);
