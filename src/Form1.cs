@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Imaging;
 using System.Windows.Forms;
 using MessagingToolkit.QRCode.Codec;
 using MessagingToolkit.QRCode.Codec.Data;
@@ -56,9 +57,9 @@ namespace qr_dönüştürücü
             savefile.Filter = "PNG|*.png|JPEG|*.jpg|BMP|*.bmp|GIF|*.gif";
             if (savefile.ShowDialog() == DialogResult.OK)
             {
-                 // The chosen filter only sets the file extension. This Save overload takes no
-                 // format argument, so the extension does not choose the encoding.
-                 qrkodu.Image.Save(savefile.FileName);
+                 // The chosen filter (FilterIndex counts from 1) sets the encoding as well as the
+                 // file extension.
+                 qrkodu.Image.Save(savefile.FileName, new[] { ImageFormat.Png, ImageFormat.Jpeg, ImageFormat.Bmp, ImageFormat.Gif }[savefile.FilterIndex - 1]);
             }
         }
 

@@ -14,8 +14,9 @@ namespace qr_dönüştürücü.Tests
     public class Form1Tests
     {
         // Runs the action while a timer answers the modal windows it opens: a message box's text
-        // is kept and the box closed; a file dialog gets the file name, or is closed without one.
-        static List<string> Windows(Action action, string fileName = null)
+        // is kept and the box closed; a file dialog gets the file type, if one is given (counted
+        // from 1), and the file name, or is closed without one.
+        static List<string> Windows(Action action, string fileName = null, int fileType = 0)
         {
             var seen = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -35,6 +36,8 @@ namespace qr_dönüştürücü.Tests
                         seen.Add("dialog");
                         if (fileName != null && name != null)
                         {
+                            if (fileType > 0)
+                                All(box).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDownList).SelectedIndex = fileType - 1;
                             name.Text = fileName;
                             ((Button)box.AcceptButton).PerformClick();
                         }
@@ -94,14 +97,16 @@ namespace qr_dönüştürücü.Tests
         public void SavedCodeIsImportedAndRead()
         {
             string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string file = Path.Combine(folder, "kod.png");
+            string file = Path.Combine(folder, "kod.jpg");
             Directory.CreateDirectory(folder);
             try
             {
                 var form = new Form1();
                 form.Controls["url"].Text = "Merhaba dünya: şğı";
                 Click(form, "button1");
-                Windows(() => Click(form, "button2"), file);
+                // The JPEG type is chosen in the dialog, and the file holds JPEG data.
+                Windows(() => Click(form, "button2"), file, 2);
+                Assert.Equal(new byte[] { 0xFF, 0xD8 }, File.ReadAllBytes(file).Take(2));
                 var imported = new Form1();
                 Windows(() => Click(imported, "button3"), file);
                 // Mono loads ImageLocation in the background and the picture needs a while after
