@@ -36,10 +36,8 @@ namespace qr_dönüştürücü
         {
             // The encoder runs with the library's default settings. The resulting bitmap replaces
             // whatever image was shown before.
-            String yazi = url.Text;
             MessagingToolkit.QRCode.Codec.QRCodeEncoder sifrele = new QRCodeEncoder();
-            Bitmap imge = sifrele.Encode(yazi);
-            qrkodu.Image = imge;
+            qrkodu.Image = sifrele.Encode(url.Text);
         }
 
 
